@@ -22,3 +22,38 @@ namespace RetouchHelper
         public string AlbumID { get; set; }
     }
 }
+
+namespace RetouchHelper
+{
+    /// <summary>
+    /// Request naming one album: album setting, its photographers, and the photo search.
+    /// </summary>
+    public class AlbumP : BaseParam
+    {
+        public string AlbumID { get; set; }
+    }
+
+    /// <summary>
+    /// An album's download setting, kept by the server per user and album. Times are text, empty
+    /// for no limit; PhotographerIDs is comma-joined; PhotoStyle 0 live copy, 1 original, 2 both.
+    /// </summary>
+    public class AlbumSetting : BaseParam
+    {
+        public string AlbumID { get; set; }
+        public string CreateTime { get; set; }
+        public string ShootTime { get; set; }
+        public string PhotographerIDs { get; set; }
+        public bool IsOnlySign { get; set; }
+        public bool IsHasRetouch { get; set; }
+        public bool IsHasDisplay { get; set; }
+        public int PhotoStyle { get; set; }
+        public bool IsShootFolder { get; set; }
+    }
+
+    public class Photographer
+    {
+        public string ID { get; set; }
+
+        public string Name { get; set; }
+    }
+}

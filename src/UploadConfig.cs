@@ -54,3 +54,25 @@ namespace RetouchHelper
         public string FileNameRegex { get; set; }
     }
 }
+
+namespace RetouchHelper
+{
+    /// <summary>
+    /// Upload settings as the server sends them; Expire is in minutes, sizes in KB.
+    /// </summary>
+    public class OssUploadConfig
+    {
+        public string Bucket { get; set; }
+        public string AccessKeyID { get; set; }
+        public string AccessKeySecret { get; set; }
+        public string Endpoint { get; set; }
+        public bool IsCname { get; set; }
+        public string RootPath { get; set; }
+        public int Expire { get; set; }
+        public string FileExts { get; set; }
+        public int MaxFileSize { get; set; }
+        public string MaxFileSizeText { get; set; }
+        public int MinFileSize { get; set; }
+        public string FileNameRegex { get; set; }
+    }
+}
