@@ -387,9 +387,8 @@ namespace RetouchHelper
             if (result.Code == 21 || result.Code == 22 || result.Code == 23)
             {
                 // Passing false suppresses Stop's own message box, because the server message is
-                // shown instead.
-                this.Stop(3, false);
-                CommonUtil.ShowMsg(result.Msg);
+                // shown instead. Both run on the UI thread, where timerStop can tick.
+                this.Invoke(new MethodInvoker(() => { this.Stop(3, false); CommonUtil.ShowMsg(result.Msg); }));
                 return default(T);
             }
 
@@ -481,6 +480,7 @@ namespace RetouchHelper
                 this.lstAlbum = null;
                 this.dictPhotographerFolder = null;
             }
+            this.dgvAlbum.DataSource = null;
         }
 
         //刷新GRID

@@ -21,7 +21,7 @@ namespace RetouchHelper.Tests
     public static class Env
     {
         public const BindingFlags Any = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static;
-        public static string Root, DataFile, Url;
+        public static string Root, DataFile, Url, Down, Up;
         public static global::RetouchServer.RetouchServer Server;
         public static readonly List<string> Messages = new List<string>();
         public static readonly Queue<Action<Form>> Dialogs = new Queue<Action<Form>>();
@@ -54,14 +54,16 @@ namespace RetouchHelper.Tests
         {
             foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
             {
-                if (!form.Visible || !form.Modal || !seen.Add(form)) { continue; }
+                // 升级窗体自己下载后关闭，不需要应答
+                if (!form.Visible || !form.Modal || (form is frmLogin && ((frmLogin)form).NewestDownloadUrl != null) || !seen.Add(form)) { continue; }
                 FieldInfo text = form.GetType().GetField("msgbox_text", Any);
                 if (text != null)
                 {
                     lock (Messages) { Messages.Add((string)text.GetValue(form)); }
                     form.DialogResult = Answer;
                 }
-                else if (Dialogs.Count > 0) { Dialogs.Dequeue()(form); }
+                // 应答放到定时器之外执行，应答中再弹出的消息框才能被下一次定时应答
+                else if (Dialogs.Count > 0) { form.BeginInvoke(Dialogs.Dequeue(), form); }
                 else { form.DialogResult = DialogResult.Cancel; }
             }
         }
@@ -84,6 +86,8 @@ namespace RetouchHelper.Tests
             {
                 File.Copy(file, Path.Combine(Root, "data", "files", Path.GetFileName(file)));
             }
+            Down = Path.Combine(Root, "down");
+            Up = Path.Combine(Root, "up");
             DataFile = Path.Combine(Root, "data", "data.json");
             File.Copy(Path.Combine(source, "data.json"), DataFile);
             EditData(edit);
@@ -161,6 +165,34 @@ namespace RetouchHelper.Tests
                 Get<CheckBox>(form, "chkAutoLogin").Checked = isAutoLogin;
                 Get<Button>(form, "btnLogin").PerformClick();
             };
+        }
+
+        //按服务器的相册列表把相册加入主窗体，和添加相册窗体一样
+        public static void AddAlbums(frmMain form, params string[] albumIds)
+        {
+            List<Album> albums = CommonUtil.GetAlbumList().Data;
+            foreach (string albumId in albumIds)
+            {
+                Ui(() => form.AddRetouchAlbum(albums.Find(a => a.ID == albumId)));
+            }
+            Call(form, "RefreshGrid");
+        }
+
+        //设置好两个文件夹，登录，添加相册后启动
+        public static frmMain StartRun(params string[] albumIds)
+        {
+            Directory.CreateDirectory(Down);
+            Directory.CreateDirectory(Up);
+            CommonUtil.SaveConfig(new CommonConfig() { DownloadPath = Down, UploadPath = Up });
+            frmMain form = Start(Login());
+            AddAlbums(form, albumIds);
+            Click(form, "btnStart");
+            return form;
+        }
+
+        public static object Cell(frmMain form, int row, string column)
+        {
+            return Ui(() => Get<DataGridView>(form, "dgvAlbum").Rows[row].Cells[column].Value);
         }
 
         //启动程序（frmMain），依次应答给出的对话框
