@@ -93,6 +93,7 @@ namespace RetouchHelper
             // 
             // label1
             // 
+            this.label1.AutoSize = true;
             this.label1.Location = new System.Drawing.Point(20, 105);
             this.label1.Name = "label1";
             this.label1.Size = new System.Drawing.Size(100, 12);

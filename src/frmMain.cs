@@ -28,6 +28,18 @@ namespace RetouchHelper
         public frmMain()
         {
             InitializeComponent();
+
+            // Mono 的 DataGridView 不显示链接列的文字（UseColumnTextForLinkValue），
+            // 行高也不计单元格边距，文字会被裁掉
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                this.dgvAlbum.DefaultCellStyle.Padding = Padding.Empty;
+                this.dgvAlbum.CellFormatting += (s, e) =>
+                {
+                    DataGridViewLinkColumn column = this.dgvAlbum.Columns[e.ColumnIndex] as DataGridViewLinkColumn;
+                    if (column != null) { e.Value = column.Text; }
+                };
+            }
         }
 
         //初始化
@@ -1035,7 +1047,7 @@ namespace RetouchHelper
                 // Pending counts are zeroed because the queue behind them was discarded.
                 album.UnDownloadQty = 0;
             }
-            this.dgvAlbum.InvalidateColumn(6);
+            this.dgvAlbum.InvalidateColumn(7);
 
             picStart.Visible = false;
             picStop.Visible = true;

@@ -87,6 +87,7 @@ namespace RetouchHelper.Tests
         {
             frmMain form = Start(Login());
             AddAlbums(form, "a1", "a2");
+            Assert.Equal("移除", Ui(() => Get<DataGridView>(form, "dgvAlbum").Rows[0].Cells["AlbumRemove"].FormattedValue));
             Answer = DialogResult.No;
             Call(form, "dgvAlbum_CellContentClick", null, new DataGridViewCellEventArgs(10, 0));
             Assert.Equal("a1,a2", Ui(() => form.GetRetouchAlbumIds()));

@@ -143,7 +143,7 @@ namespace RetouchHelper.Tests
             File.WriteAllBytes(Path.Combine(Up, "A1001_b005_up.jpg"), photo);
             frmMain form = StartRun("a2", "a1");
 
-            Assert.True(WaitFor(() => (int)Cell(form, 1, "AlbumUploadQty") == 1));
+            Assert.True(WaitFor(() => (int)Cell(form, 1, "AlbumUploadQty") == 1 && Errors(form).Length == 1));
             Assert.True(File.Exists(Path.Combine(Up, "已上传", "A1001_婚礼", "A1001_a001_up.jpg")));
             Newtonsoft.Json.Linq.JObject upload = Assert.Single(Server.Uploads);
             Assert.Equal("a1", (string)upload["AlbumID"]);

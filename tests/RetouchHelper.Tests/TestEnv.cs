@@ -76,7 +76,11 @@ namespace RetouchHelper.Tests
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToArray()) { form.Dispose(); }
                 Dialogs.Clear();
             });
-            if (Server != null) { Server.Stop(); }
+            if (Server != null)
+            {
+                Server.Stop();
+                try { Directory.Delete(Root, true); } catch (IOException) { }
+            }
             Root = Path.Combine(Path.GetTempPath(), "RetouchHelperTests", Guid.NewGuid().ToString("N"));
             string source = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(source, "stubs"))) { source = Path.GetDirectoryName(source); }
