@@ -152,6 +152,16 @@ namespace RetouchHelper.Tests
             Assert.Equal(new[] { "上传出错：照片A1001_a002_up.jpg文件大小超过1K" }, Errors(form));
             Assert.Equal(new[] { "A1001_a002_up.jpg", "A1001_a003_up.txt", "A1001_b005_up.jpg", "X9999_a004_up.jpg" }, Directory.GetFiles(Up).Select(Path.GetFileName).OrderBy(n => n).ToArray());
 
+            // 相册默认只下载直播图
+            Assert.True(File.Exists(Path.Combine(Down, "A1001_婚礼", "IMG_0001.jpg")));
+            Assert.False(Directory.Exists(Path.Combine(Down, "A1001_婚礼", "原片")));
+
+            // 存储拒绝上传时记一行错误，文件留在原处
+            EditData(d => d["Upload"]["AccessKeyID"] = "new-key");
+            File.WriteAllBytes(Path.Combine(Up, "A1001_a006_up.png"), photo);
+            Assert.True(WaitFor(() => Errors(form).Any(e => e.StartsWith("上传出错：照片A1001_a006_up.png - -1 - "))));
+            Assert.True(File.Exists(Path.Combine(Up, "A1001_a006_up.png")));
+
             // 上传配置在过期前重复使用
             UploadConfig config = CommonUtil.GetUploadConfig();
             Assert.Same(config, CommonUtil.GetUploadConfig());
