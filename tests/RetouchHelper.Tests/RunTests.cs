@@ -123,6 +123,7 @@ namespace RetouchHelper.Tests
             EditData(d => d["Photos"].Last["LiveFile"] = "p3.jpg");
             Assert.True(WaitFor(() => (int)Cell(form, 1, "AlbumDownloadQty") == 2, 40));
             Assert.True(File.Exists(Path.Combine(Down, "A1002_年会", "IMG_0109.jpg")));
+            Assert.Equal(4, Cell(form, 0, "AlbumDownloadQty"));
 
             Click(form, "btnClearError");
             Assert.Empty(Errors(form));
@@ -140,7 +141,7 @@ namespace RetouchHelper.Tests
             File.WriteAllBytes(Path.Combine(Up, "A1001_a002_up.jpg"), new byte[2048]);
             File.WriteAllBytes(Path.Combine(Up, "A1001_a003_up.txt"), photo);
             File.WriteAllBytes(Path.Combine(Up, "X9999_a004_up.jpg"), photo);
-            File.WriteAllBytes(Path.Combine(Up, "A1001_b005_up.jpg"), photo);
+            File.WriteAllBytes(Path.Combine(Up, "A1001_ax_up.jpg"), photo);
             frmMain form = StartRun("a2", "a1");
 
             Assert.True(WaitFor(() => (int)Cell(form, 1, "AlbumUploadQty") == 1 && Errors(form).Length == 1));
@@ -150,7 +151,7 @@ namespace RetouchHelper.Tests
             Assert.Equal("A1001_a001_up.jpg", (string)upload["FileName"]);
             Assert.Equal(photo, File.ReadAllBytes(Path.Combine(Root, "data", "oss", "retouch", (string)upload["FilePath"])));
             Assert.Equal(new[] { "上传出错：照片A1001_a002_up.jpg文件大小超过1K" }, Errors(form));
-            Assert.Equal(new[] { "A1001_a002_up.jpg", "A1001_a003_up.txt", "A1001_b005_up.jpg", "X9999_a004_up.jpg" }, Directory.GetFiles(Up).Select(Path.GetFileName).OrderBy(n => n).ToArray());
+            Assert.Equal(new[] { "A1001_a002_up.jpg", "A1001_a003_up.txt", "A1001_ax_up.jpg", "X9999_a004_up.jpg" }, Directory.GetFiles(Up).Select(Path.GetFileName).OrderBy(n => n).ToArray());
 
             // 相册默认只下载直播图
             Assert.True(File.Exists(Path.Combine(Down, "A1001_婚礼", "IMG_0001.jpg")));
@@ -203,6 +204,14 @@ namespace RetouchHelper.Tests
             Ui(() => form.Close());
             Assert.Equal("修图助手正在处理中，处理完成后会自动关闭！", Msgs().Last());
             Assert.True(WaitFor(() => form.IsDisposed));
+        }
+
+        [Fact]
+        public void ErrorListIsEmptiedPast200Lines()
+        {
+            frmMain form = Start(Login());
+            for (int i = 0; i <= 201; i++) { Call(form, "InvokeShowErrorMsg", "错误" + i); }
+            Assert.Equal(new[] { "错误201" }, Errors(form));
         }
 
         [Fact]
