@@ -82,11 +82,7 @@ namespace RetouchHelper.Tests
         [Fact]
         public void StartRefusedByServerShowsItsMessage()
         {
-            Directory.CreateDirectory(Down);
-            Directory.CreateDirectory(Up);
-            CommonUtil.SaveConfig(new CommonConfig() { DownloadPath = Down, UploadPath = Up });
-            frmMain form = Start(Login());
-            AddAlbums(form, "a1");
+            frmMain form = StartReady("a1");
             SignInElsewhere();
             Click(form, "btnStart");
             Assert.Equal(new[] { "您的账号已在其他地方登录或登录已失效，请重新登录！" }, Msgs());

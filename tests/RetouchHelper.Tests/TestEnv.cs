@@ -182,14 +182,21 @@ namespace RetouchHelper.Tests
             Call(form, "RefreshGrid");
         }
 
-        //设置好两个文件夹，登录，添加相册后启动
-        public static frmMain StartRun(params string[] albumIds)
+        //设置好两个文件夹，登录，添加相册
+        public static frmMain StartReady(params string[] albumIds)
         {
             Directory.CreateDirectory(Down);
             Directory.CreateDirectory(Up);
             CommonUtil.SaveConfig(new CommonConfig() { DownloadPath = Down, UploadPath = Up });
             frmMain form = Start(Login());
             AddAlbums(form, albumIds);
+            return form;
+        }
+
+        //准备好后启动
+        public static frmMain StartRun(params string[] albumIds)
+        {
+            frmMain form = StartReady(albumIds);
             Click(form, "btnStart");
             return form;
         }
