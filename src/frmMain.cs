@@ -134,6 +134,8 @@ namespace RetouchHelper
                 {
                     e.Cancel = true;
                     this.Stop(2);
+                    //提示框未关时窗体已被 timerStop_Tick 关闭，Mono 的主消息循环收不到退出消息，直接结束进程
+                    if (this.IsDisposed) { Environment.Exit(0); }
                     return;
                 }
             }
